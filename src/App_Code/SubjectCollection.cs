@@ -1,0 +1,14 @@
+using System.Collections;
+
+public class SubjectCollection : ArrayList
+{
+    public override int Add(object value)
+    {
+        return base.Add(value);
+    }
+
+    public override void Remove(object obj)
+    {
+        base.Remove(obj);
+    }
+}
