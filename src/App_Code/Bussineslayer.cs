@@ -242,7 +242,7 @@ public class Bussineslayer
     /// </summary>
     public bool check_real_exam_link_expired(string link_id, int subject_id)
     {
-        DateTime now_date_time = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy hh:mm:ss"));
+        DateTime now_date_time = Convert.ToDateTime(DateTime.Now.ToString("dd-MMM-yyyy hh:mm:ss tt"));
         string sqlstring = "select exam_expire_date_time from set_real_exam where link_id='" + sql_text(link_id) + "' AND fk_subject_id=" + subject_id + "";
         DataTable dt = dl.filldatatable(sqlstring);
 

@@ -1,0 +1,17 @@
+using System.Web;
+
+public class Student_Data
+{
+    public string user_id { get; set; }
+    public string first_name { get; set; }
+    public string last_name { get; set; }
+    public string username { get; set; }
+    public string password { get; set; }
+    public string email { get; set; }
+    public string birthdate { get; set; }
+    public string qualification { get; set; }
+    public string gender { get; set; }
+    public string country { get; set; }
+    public string profile_image { get; set; }
+    public string active { get; set; }
+}
