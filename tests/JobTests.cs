@@ -78,6 +78,7 @@ public class JobTests
         Assert.Equal(ann.ToString(), bl.login("ann", "pw", "users"));
         Assert.Equal(root.ToString(), bl.login("root", "pw", "admin"));
         Assert.Equal("-1", bl.login("ann", "wrong", "users"));
+        Assert.Equal("-1", bl.login("nobody", "pw", "users"));
         Assert.Equal(ann.ToString(), bl.user_id_from_username("ann", "users"));
         Assert.True(bl.check_username_exist("ann"));
         Assert.False(bl.check_username_exist("root"));
@@ -375,8 +376,12 @@ public class JobTests
         Assert.Equal(1, dl.executenonquery("insert into subject (subject_name, active) values ('Mathematics', 1)"));
         Assert.Equal(1, dl.executenonquery("insert into subject (subject_name, active) values ('Physics', 1)"));
         Assert.Equal("2", dl.executescalar("select count(*) from subject"));
+        System.Data.SqlClient.SqlConnection con = (System.Data.SqlClient.SqlConnection)typeof(DataAccessLayer)
+            .GetField("con", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dl);
         Assert.Equal("Physics", dl.filldatatable("select subject_name from subject where subject_id=2").Rows[0]["subject_name"].ToString());
+        Assert.Equal(ConnectionState.Closed, con.State);
         Assert.Equal(2, dl.filldataset("select * from subject").Tables[0].Rows.Count);
+        Assert.Equal(ConnectionState.Closed, con.State);
         Assert.True(dl.filldatareader("select * from subject"));
         Assert.Equal(1, dl.executenonquery("update subject set active=0 where subject_id=1"));
         Assert.False(dl.filldatareader("select * from subject where subject_id=3"));

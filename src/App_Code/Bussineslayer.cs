@@ -1357,7 +1357,7 @@ public class Bussineslayer
     {
         string sqlstring = "SELECT user_id FROM " + tblname + " WHERE username = '" + sql_text(username) + "'";
         DataTable dt = dl.filldatatable(sqlstring);
-        string user_id = dt.Rows[0]["user_id"].ToString();
+        string user_id = dt.Rows.Count == 0 ? "-1" : dt.Rows[0]["user_id"].ToString();
         return user_id;
     }
 }

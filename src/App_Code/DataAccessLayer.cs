@@ -71,6 +71,7 @@ public class DataAccessLayer
             openconnection();
             adapter = new SqlDataAdapter(query, con);
             adapter.Fill(dt);
+            closeconnection();
             return dt;
         }
         catch (Exception exc)
@@ -88,6 +89,7 @@ public class DataAccessLayer
             openconnection();
             adapter = new SqlDataAdapter(query, con);
             adapter.Fill(ds);
+            closeconnection();
             return ds;
         }
         catch (Exception exc)
