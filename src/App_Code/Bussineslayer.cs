@@ -1017,8 +1017,8 @@ public class Bussineslayer
     /// <returns>DataTable type value is return.</returns>
     public DataTable get_real_question_detail(int subject_id)
     {
-        string total_question = "select exam_total_question from set_real_exam where fk_subject_id=" + subject_id + " AND active = 1";
-        DataTable dt_for_total_questions = dl.filldatatable(total_question);
+        string sqlstring_for_total_questions = "select exam_total_question from set_real_exam where fk_subject_id=" + subject_id + " AND active = 1";
+        DataTable dt_for_total_questions = dl.filldatatable(sqlstring_for_total_questions);
         int total_questions = Convert.ToInt32(dt_for_total_questions.Rows[0]["exam_total_question"].ToString());
 
         string sqlstring = "select * from (select top " + total_questions + " question_id, fk_subject_id, question, optionA, optionB, optionC, optionD, correct_answer, marks from questions where fk_subject_id=" + subject_id + " AND question_type=1 order by newid()) q cross join (select 'NULL' as 'UserAnswer') a";
